@@ -29,6 +29,7 @@ namespace DorraFen.Core.Migrations
             migrationBuilder.InsertData(
                 table: "Aircraft",
                 column: "TailNumber",
+                columnType: "text",
                 values: new object[]
                 {
                     "N42RF",

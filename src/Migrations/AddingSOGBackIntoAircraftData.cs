@@ -9,8 +9,6 @@ using Npgsql.EntityFrameworkCore.PostgreSQL.Metadata;
 
 namespace DorraFen.Core.Migrations
 {
-    [DbContext(typeof(AOContext))]
-    [Migration("20220512161826_AddingSOGBackIntoAircraftData")]
     public partial class AddingSOGBackIntoAircraftData : Migration
     {
         protected override void Up(MigrationBuilder migrationBuilder)

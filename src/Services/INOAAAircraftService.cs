@@ -1,5 +1,3 @@
-using Rebex;
-using Rebex.Net;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.Extensions.Options;
 using Newtonsoft.Json;

@@ -1,4 +1,4 @@
-using DorraFen.Core.DBContext;
+using DorraFen.Core.Data;
 using DorraFen.Core.DTOs;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.Extensions.Options;
