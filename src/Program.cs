@@ -44,6 +44,8 @@ using (var scope = app.Services.CreateScope())
     scope.ServiceProvider.GetRequiredService<AOContext>().Database.Migrate();
 }
 
+// Background work.
+
 app.UseStaticFiles();
 app.MapAPIs();
 app.Run();
