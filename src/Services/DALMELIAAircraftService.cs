@@ -2,6 +2,7 @@ using AutoMapper;
 using DorraFen.Core.ConfigurationModels;
 using DorraFen.Core.Data;
 using DorraFen.Core.DTOs;
+using Microsoft.EntityFrameworkCore;
 using Microsoft.Extensions.Caching.Memory;
 using Microsoft.Extensions.Options;
 using Serilog;
@@ -39,7 +40,25 @@ namespace DorraFen.Core.Services
         public string SetIWGConfig(string arg1) => throw new NotImplementedException();
         public string GetDatabaseMigrationInfo() => throw new NotImplementedException();
         public string DeletePoints(string arg1) => throw new NotImplementedException();
-        public string GetCurrentAircraftPosition() => throw new NotImplementedException();
+        private record CurrentPosition(double Latitude, double Longitude, string TailNumber);
+
+        /// <summary>
+        /// "latitude,longitude,tail" of the newest track row (the vwgetcurrentposition view), or
+        /// an empty text when there is none.
+        /// </summary>
+        public string GetCurrentAircraftPosition()
+        {
+            try
+            {
+                var position = _context.Database.SqlQueryRaw<CurrentPosition>("SELECT \"Latitude\", \"Longitude\", \"TailNumber\" FROM public.vwgetcurrentposition").AsEnumerable().FirstOrDefault();
+                return position == null ? "" : FormattableString.Invariant($"{position.Latitude},{position.Longitude},{position.TailNumber}");
+            }
+            catch (Exception ex)
+            {
+                Log.Error(ex, "Error DALMELIAAircraftService GetCurrentAircraftPosition");
+                return "ERROR: " + ex.Message;
+            }
+        }
         public string SetWindBarbStepEveryMinute(string arg1) => throw new NotImplementedException();
         public string GetIwgTailNumberFromAampsDataJob() => throw new NotImplementedException();
         public string SetIwgTailNumberFromAampsDataJob(string arg1) => throw new NotImplementedException();
