@@ -1,5 +1,6 @@
 using DorraFen.Core.ConfigurationModels;
 using DorraFen.Core.Data;
+using DorraFen.Core.DTOs;
 using DorraFen.Core.Extensions;
 using DorraFen.Core.Services;
 using DorraFen.Core.Services.Interfaces;
@@ -7,9 +8,10 @@ using DorraFen.Core.Services.Interfaces.UAS;
 using DorraFen.Core.Services.UAS;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Diagnostics;
+using Microsoft.Extensions.Options;
 using Serilog;
 
-Log.Logger = new LoggerConfiguration().WriteTo.Console().CreateLogger();
+Log.Logger = new LoggerConfiguration().MinimumLevel.Override("Microsoft.EntityFrameworkCore", Serilog.Events.LogEventLevel.Warning).WriteTo.Console().CreateLogger();
 
 var builder = WebApplication.CreateBuilder(args);
 builder.Host.UseSerilog();
@@ -42,9 +44,36 @@ var app = builder.Build();
 using (var scope = app.Services.CreateScope())
 {
     scope.ServiceProvider.GetRequiredService<AOContext>().Database.Migrate();
+    Log.Information(scope.ServiceProvider.GetRequiredService<INOAAAircraftService>().GetDatabaseMigrationInfo());
 }
 
 // Background work.
+var sources = app.Services.GetRequiredService<IOptions<SourcesOptions>>().Value;
+app.ListenUdp("IWG", sources.Primary.IWG_PORT, async (services, line) =>
+{
+    var aircraft = services.GetRequiredService<INOAAAircraftService>();
+    if (line.StartsWith("IWG1_NAMES,"))
+    {
+        Log.Information("IWG header: " + aircraft.SetIWGConfig(line));
+        return;
+    }
+    var data = AircraftDataDTO.GenFromIWG1Message(line, aircraft.GetIWGCommonNames());
+    if (data.TailNumber == null)
+    {
+        Log.Warning("IWG line not stored: " + line[..Math.Min(80, line.Length)]);
+        return;
+    }
+    await aircraft.UpdateDalmeliaAircraftDataAsync(data);
+    aircraft.SetIwgTailNumberFromAampsDataJob(data.TailNumber);
+    aircraft.SetIwgFlightIDFromAampsDataJob(data.flightid);
+});
+if (sources.BlackSwift.Enabled)
+    app.ListenUdp("BlackSwift", sources.BlackSwift.IWG_PORT, (services, line) => services.GetRequiredService<IBlackSwiftService>()
+        .AddRecord(UASDataDTO.FromIWGDTO(new IWGDTO(line, services.GetRequiredService<INOAAAircraftService>().GetIWGBSNames()))));
+if (sources.BlackSwift2.Enabled)
+    app.ListenUdp("BlackSwift2", sources.BlackSwift2.IWG_PORT, (services, line) => services.GetRequiredService<IBlackSwift2Service>()
+        .AddRecord(UASDataDTO.FromIWGDTO(new IWGDTO(line, services.GetRequiredService<INOAAAircraftService>().GetIWGBSNames()))));
+app.RunEvery("Hourly maintenance", TimeSpan.FromHours(1), (services, stop) => services.GetRequiredService<INOAAAircraftService>().DeleteAircraftDataAsync());
 
 app.UseStaticFiles();
 app.MapAPIs();

@@ -5,7 +5,7 @@ namespace DorraFen.Core.Extensions;
 
 public static class ConversionExtensions
 {
-    private static readonly DateTime GPS_EPOCH = new(1980, 1, 6, 0, 0, 0, DateTimeKind.Utc);
+    public static readonly DateTime GPS_EPOCH = new(1980, 1, 6, 0, 0, 0, DateTimeKind.Utc);
 
     /// <summary>
     /// GPS time in microseconds since 1980-01-06 UTC to a UTC DateTime.

@@ -56,6 +56,7 @@ namespace DorraFen.Core.Services.UAS;
                 var dtNow = DateTime.UtcNow;
                 dto.Timestamp = dtNow;
                 dto.flightid = "BS2";
+                dto.UASTypeId = UASTypeId;
                 var entity = _mapper.Map<UASData>(dto);
                 _context.UASDatas.Add(entity);
                 await _context.SaveChangesAsync();
