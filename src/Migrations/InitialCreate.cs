@@ -179,6 +179,7 @@ namespace DorraFen.Core.Migrations
                     sourceid = table.Column<string>(type: "character varying(500)", maxLength: 500, nullable: true),
                     isvisible = table.Column<int>(type: "integer", nullable: true),
                     sortorder = table.Column<int>(type: "integer", nullable: true),
+                    scrn800isvisible = table.Column<int>(type: "integer", nullable: true),
                     description = table.Column<string>(type: "text", nullable: true),
                     iwgconversionlookupid = table.Column<int>(type: "integer", nullable: true),
                     lastobservedvalue = table.Column<string>(type: "character varying(100)", maxLength: 100, nullable: true)
