@@ -11,6 +11,9 @@ using Serilog;
 
 Log.Logger = new LoggerConfiguration().WriteTo.Console().CreateLogger();
 
+// Static files come from wwwroot under the content root (the working directory), which must exist
+// when the builder is made for files written there later (the Windborne cache) to be served.
+Directory.CreateDirectory("wwwroot");
 var builder = WebApplication.CreateBuilder(args);
 builder.Host.UseSerilog();
 
@@ -45,6 +48,13 @@ using (var scope = app.Services.CreateScope())
 }
 
 // Background work.
+app.RunEvery("Air Force HDOBs", TimeSpan.FromMinutes(1), (services, stop) => services.GetRequiredService<IAirForceService>().UpdateAirForceHDObsAsync(stop));
+app.RunEvery("Other fleet aircraft", TimeSpan.FromSeconds(10), (services, stop) => services.GetRequiredService<INOAAAircraftService>().UpdateExternalDalmeliaAircraftDataAsync(stop));
+if (app.Configuration.GetValue<bool>("Sources:AreaI:Enabled"))
+    app.RunEvery("AreaI", TimeSpan.FromSeconds(5), (services, stop) => services.GetRequiredService<IAreaIRetrivalService>().GetCurrentUasDataAsync(stop));
+if (app.Configuration.GetValue<bool>("Sources:Barron:Enabled"))
+    app.RunEvery("Barron", TimeSpan.FromSeconds(5), (services, stop) => services.GetRequiredService<IBarronAssociatesRetrivalService>().GetCurrentUasDataAsync(stop));
+app.RunEvery("Windborne", TimeSpan.FromMinutes(1), (services, stop) => services.GetRequiredService<IWindborneService>().CallWindborneApiAsync());
 
 app.UseStaticFiles();
 app.MapAPIs();

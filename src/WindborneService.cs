@@ -14,13 +14,17 @@ using System.Text;
 public class WindborneService : BaseService, IWindborneService
 {
     private readonly IHttpClientFactory _httpClientFactory;
-    private readonly string _clientId = "YOUR_CLIENT_ID";
-    private readonly string _apiKey = "YOUR_API_KEY";
+    private readonly string _clientId;
+    private readonly string _apiKey;
+    private readonly string _host;
     private readonly string _cacheFilePath = "windborne_positions.json";
 
-    public WindborneService(IMapper mapper, AOContext context, IHttpClientFactory httpClientFactory) : base(mapper, context)
+    public WindborneService(IMapper mapper, AOContext context, IHttpClientFactory httpClientFactory, IConfiguration configuration) : base(mapper, context)
     {
         _httpClientFactory = httpClientFactory;
+        _clientId = configuration["Windborne:ClientId"] ?? "YOUR_CLIENT_ID";
+        _apiKey = configuration["Windborne:ApiKey"] ?? "YOUR_API_KEY";
+        _host = configuration["Windborne:Host"] ?? "https://windbornesystems.com";
     }
 
     /// <summary>
@@ -50,7 +54,7 @@ public class WindborneService : BaseService, IWindborneService
             httpClient.Timeout = TimeSpan.FromMinutes(5);
             byte[] credentialsBytes = Encoding.ASCII.GetBytes($"{_clientId}:{token}");
             httpClient.DefaultRequestHeaders.Authorization = new System.Net.Http.Headers.AuthenticationHeaderValue("Basic", Convert.ToBase64String(credentialsBytes));
-            var response = await httpClient.GetAsync("https://windbornesystems.com/api/v1/mts/positions.json");
+            var response = await httpClient.GetAsync(_host + "/api/v1/mts/positions.json");
 
             if (!response.IsSuccessStatusCode)
             {

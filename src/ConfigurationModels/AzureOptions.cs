@@ -10,4 +10,5 @@ public class AzureOptions
 
     public string DorraFenToken { get; set; } = "";
     public string NPADToken { get; set; } = "";
+    public string NPADHost { get; set; } = "https://npad-functions.example";
 }

@@ -45,7 +45,7 @@ namespace DorraFen.Core.Services
 
                     // One failed request or missing field reaches the outer catch and ends the
                     // whole loop, so later tail numbers are skipped for this pass.
-                    var dataJson = JObject.Parse(await client.GetStringAsync($"https://npad-functions.example/api/GetAircraftPosition?tailNumber={curTailNumber}&code={_azureOptions.NPADToken}", cToken));
+                    var dataJson = JObject.Parse(await client.GetStringAsync($"{_azureOptions.NPADHost}/api/GetAircraftPosition?tailNumber={curTailNumber}&code={_azureOptions.NPADToken}", cToken));
                     var dto = new AircraftDataDTO()
                     {
                         Latitude = dataJson["latitude"].Value<double>(),
