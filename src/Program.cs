@@ -13,6 +13,9 @@ using Serilog;
 
 Log.Logger = new LoggerConfiguration().MinimumLevel.Override("Microsoft.EntityFrameworkCore", Serilog.Events.LogEventLevel.Warning).WriteTo.Console().CreateLogger();
 
+// Static files come from wwwroot under the content root (the working directory), which must exist
+// when the builder is made for files written there later (the Windborne cache) to be served.
+Directory.CreateDirectory("wwwroot");
 var builder = WebApplication.CreateBuilder(args);
 builder.Host.UseSerilog();
 
@@ -74,6 +77,13 @@ if (sources.BlackSwift2.Enabled)
     app.ListenUdp("BlackSwift2", sources.BlackSwift2.IWG_PORT, (services, line) => services.GetRequiredService<IBlackSwift2Service>()
         .AddRecord(UASDataDTO.FromIWGDTO(new IWGDTO(line, services.GetRequiredService<INOAAAircraftService>().GetIWGBSNames()))));
 app.RunEvery("Hourly maintenance", TimeSpan.FromHours(1), (services, stop) => services.GetRequiredService<INOAAAircraftService>().DeleteAircraftDataAsync());
+app.RunEvery("Air Force HDOBs", TimeSpan.FromMinutes(1), (services, stop) => services.GetRequiredService<IAirForceService>().UpdateAirForceHDObsAsync(stop));
+app.RunEvery("Other fleet aircraft", TimeSpan.FromSeconds(10), (services, stop) => services.GetRequiredService<INOAAAircraftService>().UpdateExternalDalmeliaAircraftDataAsync(stop));
+if (sources.AreaI.Enabled)
+    app.RunEvery("AreaI", TimeSpan.FromSeconds(5), (services, stop) => services.GetRequiredService<IAreaIRetrivalService>().GetCurrentUasDataAsync(stop));
+if (sources.Barron.Enabled)
+    app.RunEvery("Barron", TimeSpan.FromSeconds(5), (services, stop) => services.GetRequiredService<IBarronAssociatesRetrivalService>().GetCurrentUasDataAsync(stop));
+app.RunEvery("Windborne", TimeSpan.FromMinutes(1), (services, stop) => services.GetRequiredService<IWindborneService>().CallWindborneApiAsync());
 
 app.UseStaticFiles();
 app.MapAPIs();

@@ -12,7 +12,7 @@ namespace DorraFen.Core.Entities
 		public int AircraftDataId { get; set; }
 
 		public string TailNumber { get; set; }
-		public string flightid { get; set; }
+		public string? flightid { get; set; }
 		public DateTime Timestamp { get; set; }
 		public double Latitude { get; set; }
 		public double Longitude { get; set; }

@@ -40,9 +40,6 @@ public class UASDataTests(AppFixture app)
 
         app.Get<string>("/api/DeleteOldUASPoints?arg1=BS1");
 
-        var left = new List<string>();
-        for (var i = 0; i < 50 && (left.Count != 1); i++, Thread.Sleep(100))
-            left = app.Get<List<UASDataDTO>>("/api/GetBlackSwiftData").Select(r => r.flightid).ToList();
-        Assert.Equal(["BS2"], left);
+        Assert.Equal(["BS2"], app.Get<List<UASDataDTO>>("/api/GetBlackSwiftData").Select(r => r.flightid));
     }
 }

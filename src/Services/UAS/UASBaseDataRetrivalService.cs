@@ -59,7 +59,7 @@ public abstract class UASBaseDataRetrivalService : BaseService, IUASDataRetrevia
             {
                var sql= "DELETE FROM public.\"UASData\" WHERE flightid='BS1'";
 
-                _context.Database.ExecuteSqlRawAsync(sql);
+                _context.Database.ExecuteSqlRaw(sql);
                 Log.Information("dev UASBaseDataRetrivalService DeleteOldUASPoints BS1");
             }
 
@@ -67,13 +67,13 @@ public abstract class UASBaseDataRetrivalService : BaseService, IUASDataRetrevia
             {
                var sql= "DELETE FROM public.\"UASData\" WHERE flightid='BS2'";
 
-                _context.Database.ExecuteSqlRawAsync(sql);
+                _context.Database.ExecuteSqlRaw(sql);
                 Log.Information("dev UASBaseDataRetrivalService DeleteOldUASPoints BS2");
             }
         }
         catch (Exception x)
         {
-            Log.Error(x, "Error UASBaseDataRetrivalService DeleteOldUASPoints calling ExecuteSqlRawAsync.");
+            Log.Error(x, "Error UASBaseDataRetrivalService DeleteOldUASPoints calling ExecuteSqlRaw.");
         } 
         return "OK: UASBaseDataRetrivalService - Previous UAS Points Deleted.";
     }
