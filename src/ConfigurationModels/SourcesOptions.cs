@@ -16,6 +16,7 @@ public class SourcesOptions
     public UasSource SendToGround { get; set; } = new UasSource();
     public RadiusSource AirForce { get; set; } = new RadiusSource();
     public ImageSource OtherDALMELIA { get; set; } = new ImageSource();
+    public IrcSource IRC { get; set; } = new IrcSource();
 
     public class PrimarySource : ImageSource
     {
@@ -52,6 +53,18 @@ public class SourcesOptions
     public class BlackSwiftSource2 : UasSource
     {
         public int IWG_PORT { get; set; }
+    }
+
+    /// <summary>
+    /// The IRC server the aircraft position is posted to (TLS); an empty Server turns it off.
+    /// </summary>
+    public class IrcSource
+    {
+        public string Server { get; set; } = "";
+        public int Port { get; set; } = 6697;
+        public string User { get; set; }
+        public string Nick { get; set; }
+        public string Channel { get; set; }
     }
 
     public class ImageSource
