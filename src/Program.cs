@@ -45,6 +45,14 @@ using (var scope = app.Services.CreateScope())
 }
 
 // Background work.
+app.RunEvery("Ping", TimeSpan.FromSeconds(10), async (services, stop) =>
+{
+    var service = services.GetRequiredService<INOAAAircraftService>();
+    foreach (var ip in await services.GetRequiredService<AOContext>().Ssadashboardiplists.Where(i => i.Isenabled == 1).ToListAsync(stop))
+        await service.PingTimeAverage(ip.Ipaddr, 4);
+});
+if (!string.IsNullOrEmpty(app.Configuration["Sources:IRC:Server"]))
+    app.RunEvery("IRC", TimeSpan.FromMinutes(1), (services, stop) => Task.FromResult(services.GetRequiredService<INOAAAircraftService>().SetIRCLocation()));
 
 app.UseStaticFiles();
 app.MapAPIs();
