@@ -84,6 +84,14 @@ if (sources.AreaI.Enabled)
 if (sources.Barron.Enabled)
     app.RunEvery("Barron", TimeSpan.FromSeconds(5), (services, stop) => services.GetRequiredService<IBarronAssociatesRetrivalService>().GetCurrentUasDataAsync(stop));
 app.RunEvery("Windborne", TimeSpan.FromMinutes(1), (services, stop) => services.GetRequiredService<IWindborneService>().CallWindborneApiAsync());
+app.RunEvery("Ping", TimeSpan.FromSeconds(10), async (services, stop) =>
+{
+    var service = services.GetRequiredService<INOAAAircraftService>();
+    foreach (var ip in await services.GetRequiredService<AOContext>().Ssadashboardiplists.Where(i => i.Isenabled == 1).ToListAsync(stop))
+        await service.PingTimeAverage(ip.Ipaddr, 4);
+});
+if (!string.IsNullOrEmpty(sources.IRC.Server))
+    app.RunEvery("IRC", TimeSpan.FromMinutes(1), (services, stop) => Task.FromResult(services.GetRequiredService<INOAAAircraftService>().SetIRCLocation()));
 
 app.UseStaticFiles();
 app.MapAPIs();
