@@ -26,7 +26,6 @@ public class AppFixture : WebApplicationFactory<Program>
             new NpgsqlCommand($"CREATE DATABASE {database}", admin).ExecuteNonQuery();
         }
         Environment.SetEnvironmentVariable("ConnectionStrings__DorraFen", $"{PgServer};Database={database}");
-        Environment.SetEnvironmentVariable("Sources__BlackSwift__Enabled", "true");
         var src = Path.GetFullPath(Path.Combine(AppContext.BaseDirectory, "../../../../../src"));
         File.Copy(Path.Combine(src, "appsettings.json"), Path.Combine(ContentRoot, "appsettings.json"));
         Directory.CreateDirectory(Path.Combine(ContentRoot, "wwwroot"));
@@ -35,6 +34,7 @@ public class AppFixture : WebApplicationFactory<Program>
     protected override void ConfigureWebHost(IWebHostBuilder builder)
     {
         builder.UseContentRoot(ContentRoot);
+        builder.UseSetting("Sources:BlackSwift:Enabled", "true");
     }
 
     public T Get<T>(string route) => JsonConvert.DeserializeObject<T>(CreateClient().GetStringAsync(route).Result);

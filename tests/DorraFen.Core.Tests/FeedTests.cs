@@ -111,7 +111,13 @@ public class FeedTests(AppFixture app)
 
     private WebApplicationFactory<Program> Started(params (string Key, string Value)[] settings)
     {
-        var program = app.WithWebHostBuilder(b => { foreach (var s in settings) b.UseSetting(s.Key, s.Value); });
+        // The UDP ports stay with the shared program.
+        var program = app.WithWebHostBuilder(b =>
+        {
+            b.UseSetting("Sources:Primary:IWG_PORT", "0");
+            b.UseSetting("Sources:BlackSwift:Enabled", "false");
+            foreach (var s in settings) b.UseSetting(s.Key, s.Value);
+        });
         _ = program.Services;
         return program;
     }
