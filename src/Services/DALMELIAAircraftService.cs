@@ -20,8 +20,6 @@ namespace DorraFen.Core.Services
     {
         protected readonly IReferenceDataService _referenceData;
         protected readonly IMemoryCache _memoryCache;
-        protected readonly IHttpClientFactory _httpClients;
-        protected readonly AzureOptions _azure;
         protected readonly IWritableOptions<SourcesOptions> _sources;
 
         protected DALMELIAAircraftService(IMapper mapper, AOContext context, IReferenceDataService referenceDataService, IMemoryCache memoryCache,
@@ -29,8 +27,6 @@ namespace DorraFen.Core.Services
         {
             _referenceData = referenceDataService;
             _memoryCache = memoryCache;
-            _httpClients = httpClientFactory;
-            _azure = azureOptions.Value;
             _sources = sourceOptions;
         }
 
