@@ -1,8 +1,8 @@
 #!/usr/bin/env python3
 """Stand-in for the IRC server the program posts the aircraft position to (IrcBotClass,
 SetIRCLocation): a TLS server on 127.0.0.1 that prints every line a client sends and answers the
-sign-in steps the bot waits for (a PING after NICK, a welcome after USER, the JOIN echoed back,
-PONG to PING).
+sign-in steps the bot waits for (a notice on connect, as servers send, a PING after NICK, a
+welcome after USER, the JOIN echoed back, PONG to PING).
 
     python3 stubs/irc_stub.py PORT CERTFILE KEYFILE
 
@@ -23,6 +23,7 @@ class Client(socketserver.StreamRequestHandler):
 
     def handle(self):
         nick = "*"
+        self.send(f":{HOST} NOTICE * :*** Looking up your hostname")
         for raw in self.rfile:
             line = raw.decode("utf-8", "replace").rstrip("\r\n")
             if not line:

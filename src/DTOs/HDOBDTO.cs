@@ -51,15 +51,14 @@ namespace DorraFen.Core.DTOs
             {
                 // Start at the line that holds the HDOB header
                 rawDataAsStr = rawDataAsStr.Substring(rawDataAsStr.Substring(0, rawDataAsStr.IndexOf("HDOB")).LastIndexOf('\n') + 1);
-                // Blank lines and lines of six characters or fewer are dropped before parsing, so
+                // Blank lines and lines of six characters or fewer once trimmed are dropped, so
                 // every line that remains is long enough for the six-character time check.
-                var lines = new Queue<string>(rawDataAsStr.Split('\n').Where(l => !string.IsNullOrWhiteSpace(l)).Where(l => (l.Length > 6)).Select(l => l.Trim()));
+                var lines = new Queue<string>(rawDataAsStr.Split('\n').Where(l => !string.IsNullOrWhiteSpace(l)).Select(l => l.Trim()).Where(l => (l.Length > 6)));
                 // Get MissionId, ObservationNumber AND Timestamp
                 var hdobhdr = lines.Dequeue();
                 result.MissionId = hdobhdr.Substring(0, 30).Trim();
-                // Characters 35 to 38 overlap the date that the next line reads from index 38, so
-                // the fixed column layout must be kept exactly.
-                result.ObservationNumber = int.Parse(hdobhdr.Substring(35, 4));
+                // The two-digit observation number sits at 35 and 36, before the date at index 38.
+                result.ObservationNumber = int.Parse(hdobhdr.Substring(35, 2));
                 // Only the date is taken from the header, so each observation's time of day is
                 // added to midnight of this date.
                 result.Timestamp = DateTime.ParseExact(hdobhdr.Substring(38).Trim(), "yyyyMMdd", CultureInfo.InvariantCulture);
@@ -77,8 +76,8 @@ namespace DorraFen.Core.DTOs
                         var hdobobs = new HDOBDTO.HDObservationDTO()
                         {
                             Timestamp = result.Timestamp.AddTicks(obstime.Ticks),
-                            Latitude = float.Parse($"{l.Substring(7, 2)}.{l.Substring(9, 2)}") * (l.Substring(11, 1) == "S" ? -1 : 1),
-                            Longitude = float.Parse($"{l.Substring(13, 3)}.{l.Substring(16, 2)}") * (l.Substring(18, 1) == "W" ? -1 : 1),
+                            Latitude = float.Parse($"{l.Substring(7, 2)}.{l.Substring(9, 2)}", CultureInfo.InvariantCulture) * (l.Substring(11, 1) == "S" ? -1 : 1),
+                            Longitude = float.Parse($"{l.Substring(13, 3)}.{l.Substring(16, 2)}", CultureInfo.InvariantCulture) * (l.Substring(18, 1) == "W" ? -1 : 1),
                             AirPressure = int.Parse(l.Substring(20, 4)),
                             Height = int.Parse(l.Substring(25, 5)),
                             SurfacePressure = int.Parse(l.Substring(31, 4)),

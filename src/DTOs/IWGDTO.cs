@@ -313,18 +313,16 @@ namespace DorraFen.Core.DTOs
                 tailNumber = "";
             }
 
-            // Falls back to a letter search over the whole flight id. 'B' is checked after 'A', so
-            // an id holding both letters maps to BLSFT.
-            if (tailNumber.Length < 1) //results returning BLSFT or ALTIS
+            // Falls back to the tail names that the flight id holds, as in the two ids above: the
+            // "AL" that every such id starts with is no sign of ALTIS.
+            if (tailNumber.Length < 1) //results returning BLSFT or ALTIS, or the crewed tail at the end
             {
-                if (flightid.IndexOf("A") > -1)
+                foreach (var name in new[] { "N42RF", "N43RF", "N49RF", "ALTIS", "BLSFT" })
                 {
-                    tailNumber = "ALTIS";
-                }
-
-                if (flightid.IndexOf("B") > -1)
-                {
-                    tailNumber = "BLSFT";
+                    if (flightid.IndexOf(name) > -1)
+                    {
+                        tailNumber = name;
+                    }
                 }
 
             }
@@ -340,12 +338,12 @@ namespace DorraFen.Core.DTOs
             this.Latitude = 0;
             this.Longitude = 0;
 
-            if ((!double.TryParse(_dataArray[latitudeSlot], out var latParse))
-                    || (!double.TryParse(_dataArray[logitudeSlot], out var lonParse))
+            if ((!double.TryParse(_dataArray[latitudeSlot], CultureInfo.InvariantCulture, out var latParse))
+                    || (!double.TryParse(_dataArray[logitudeSlot], CultureInfo.InvariantCulture, out var lonParse))
                 )
             {
                 // failed
-                if (double.TryParse(_dataArray[latitudeSlot], out var latParse2))
+                if (double.TryParse(_dataArray[latitudeSlot], CultureInfo.InvariantCulture, out var latParse2))
                 {
                     this.Latitude = latParse2;
                 }
@@ -354,7 +352,7 @@ namespace DorraFen.Core.DTOs
                     this.Latitude = 0;
                 }
 
-                if (double.TryParse(_dataArray[logitudeSlot], out var lonParse2))
+                if (double.TryParse(_dataArray[logitudeSlot], CultureInfo.InvariantCulture, out var lonParse2))
                 {
                     this.Longitude = lonParse2;
                 }
@@ -393,8 +391,8 @@ namespace DorraFen.Core.DTOs
             // 2024-09-03T14:49:06.488-0500")
             string timeStampUTC = _dataArray[timeFieldPosition];
             // Example: "2024-09-03T14:49:06.488-0500" becomes "20240903 144906.4880500" and is cut
-            // to "20240903 144906". The fraction and the offset are dropped, and the wall-clock
-            // time is read as UTC.
+            // to "20240903 144906". The fraction is dropped, and the offset taken off below.
+            var utcOffset = Regex.Match(timeStampUTC, @"([+-])(\d{2}):?(\d{2})$");
             timeStampUTC = timeStampUTC.Replace("T", " ");
             timeStampUTC = timeStampUTC.Replace("-", "");
             timeStampUTC = timeStampUTC.Replace(":", "");
@@ -409,6 +407,11 @@ namespace DorraFen.Core.DTOs
                 throw new ArgumentException("IWGDTO. Invalid IWG message. DateTime.TryParseExact");
             }
 
+            if (utcOffset.Success)
+            {
+                timestamp = timestamp.AddMinutes((utcOffset.Groups[1].Value == "-" ? 1 : -1) * (int.Parse(utcOffset.Groups[2].Value) * 60 + int.Parse(utcOffset.Groups[3].Value)));
+            }
+
             this.Timestamp = DateTime.SpecifyKind(timestamp, DateTimeKind.Utc);
 
             // The common-names table maps sensor names to column indexes. FieldAt returns null for
@@ -417,7 +420,7 @@ namespace DorraFen.Core.DTOs
             var commonNamesDTO = argIWGCommonNamesDTO.FirstOrDefault(c => c.aampsname == "GS.d");
             if (commonNamesDTO != null)
             {
-                if (double.TryParse(FieldAt(commonNamesDTO.aampsindex), out var SOG_Parse))
+                if (double.TryParse(FieldAt(commonNamesDTO.aampsindex), CultureInfo.InvariantCulture, out var SOG_Parse))
                 {
                     this.SOG = SOG_Parse;
                 }
@@ -430,7 +433,7 @@ namespace DorraFen.Core.DTOs
             commonNamesDTO = argIWGCommonNamesDTO.FirstOrDefault(c => c.aampsname == "THDGref");
             if (commonNamesDTO != null)
             {
-                if (double.TryParse(FieldAt(commonNamesDTO.aampsindex), out var Parse))
+                if (double.TryParse(FieldAt(commonNamesDTO.aampsindex), CultureInfo.InvariantCulture, out var Parse))
                 {
                     this.COG = Parse;
                 }
@@ -443,7 +446,7 @@ namespace DorraFen.Core.DTOs
             commonNamesDTO = argIWGCommonNamesDTO.FirstOrDefault(c => c.aampsname == "TA.d");
             if (commonNamesDTO != null)
             {
-                if (double.TryParse(FieldAt(commonNamesDTO.aampsindex), out var Parse))
+                if (double.TryParse(FieldAt(commonNamesDTO.aampsindex), CultureInfo.InvariantCulture, out var Parse))
                 {
                     this.AirTemp = Parse;
                 }
@@ -456,7 +459,7 @@ namespace DorraFen.Core.DTOs
             commonNamesDTO = argIWGCommonNamesDTO.FirstOrDefault(c => c.aampsname == "WS.d");
             if (commonNamesDTO != null)
             {
-                if (double.TryParse(FieldAt(commonNamesDTO.aampsindex), out var Parse))
+                if (double.TryParse(FieldAt(commonNamesDTO.aampsindex), CultureInfo.InvariantCulture, out var Parse))
                 {
                     this.WindSpeed = Parse;
                 }
@@ -469,7 +472,7 @@ namespace DorraFen.Core.DTOs
             commonNamesDTO = argIWGCommonNamesDTO.FirstOrDefault(c => c.aampsname == "WD.d");
             if (commonNamesDTO != null)
             {
-                if (double.TryParse(FieldAt(commonNamesDTO.aampsindex), out var Parse))
+                if (double.TryParse(FieldAt(commonNamesDTO.aampsindex), CultureInfo.InvariantCulture, out var Parse))
                 {
                     this.WindDirection = Parse;
                 }
@@ -487,7 +490,7 @@ namespace DorraFen.Core.DTOs
                 var position = commonNamesDTO.aampsindex;
                 if (position > 0 && position < _dataArray.Length)
                 {
-                    if (double.TryParse(_dataArray[commonNamesDTO.aampsindex], out var Parse))
+                    if (double.TryParse(_dataArray[commonNamesDTO.aampsindex], CultureInfo.InvariantCulture, out var Parse))
                     {
                         this.gforce = Parse;
                     }
@@ -517,7 +520,7 @@ namespace DorraFen.Core.DTOs
                 // Slots 8 to 27 are always within the 34 fields already checked, so direct
                 // indexing is fine here. FieldAt is used for 34 and above because shorter lines
                 // may lack those columns.
-                if (double.TryParse(_dataArray[8], out var GS_d_Parse))
+                if (double.TryParse(_dataArray[8], CultureInfo.InvariantCulture, out var GS_d_Parse))
                 {
                     if (double.IsNaN(GS_d_Parse))
                     {
@@ -534,7 +537,7 @@ namespace DorraFen.Core.DTOs
                 }
 
                 // Slot 13 is used as the heading (COG).
-                if (double.TryParse(_dataArray[13], out var THDGref_Parse))  // if IWG first character is + or - then this fails for the [12] index
+                if (double.TryParse(_dataArray[13], CultureInfo.InvariantCulture, out var THDGref_Parse))  // if IWG first character is + or - then this fails for the [12] index
                 {
                     if (double.IsNaN(THDGref_Parse))
                     {
@@ -550,7 +553,7 @@ namespace DorraFen.Core.DTOs
                     this.COG = 0;
                 }
 
-                if (double.TryParse(_dataArray[26], out var WS_d_Parse))
+                if (double.TryParse(_dataArray[26], CultureInfo.InvariantCulture, out var WS_d_Parse))
                 {
                     if (double.IsNaN(WS_d_Parse))
                     {
@@ -566,7 +569,7 @@ namespace DorraFen.Core.DTOs
                     this.WindSpeed = 0;
                 }
 
-                if (double.TryParse(_dataArray[27], out var WD_d_Parse))
+                if (double.TryParse(_dataArray[27], CultureInfo.InvariantCulture, out var WD_d_Parse))
                 {
                     if (double.IsNaN(WD_d_Parse))
                     {
@@ -582,7 +585,7 @@ namespace DorraFen.Core.DTOs
                     this.WindDirection = 0;
                 }
 
-                if (double.TryParse(_dataArray[20], out var TA_d))
+                if (double.TryParse(_dataArray[20], CultureInfo.InvariantCulture, out var TA_d))
                 {
                     if (double.IsNaN(TA_d))
                     {
@@ -598,7 +601,7 @@ namespace DorraFen.Core.DTOs
                     this.AirTemp = 0;
                 }
 
-                if (double.TryParse(_dataArray[4], out var HT_d))
+                if (double.TryParse(_dataArray[4], CultureInfo.InvariantCulture, out var HT_d))
                 {
                     if (double.IsNaN(HT_d))
                     {
@@ -615,7 +618,7 @@ namespace DorraFen.Core.DTOs
                 }
 
                 // Columns 34 to 41 carry the UAS-only readings. A missing column reads as 0.
-                if (double.TryParse(FieldAt(38), out var PS_c))
+                if (double.TryParse(FieldAt(38), CultureInfo.InvariantCulture, out var PS_c))
                 {
                     if (double.IsNaN(PS_c))
                     {
@@ -632,7 +635,7 @@ namespace DorraFen.Core.DTOs
                 }
 
                 // LaserAlt
-                if (double.TryParse(FieldAt(39), out var PQ_c))
+                if (double.TryParse(FieldAt(39), CultureInfo.InvariantCulture, out var PQ_c))
                 {
                     if (double.IsNaN(PQ_c))
                     {
@@ -687,7 +690,7 @@ namespace DorraFen.Core.DTOs
                     this.FlightTimeMs = 0;
                 }
 
-                if (double.TryParse(_dataArray[14], out var TRK_d))
+                if (double.TryParse(_dataArray[14], CultureInfo.InvariantCulture, out var TRK_d))
                 {
                     if (double.IsNaN(TRK_d))
                     {
@@ -703,7 +706,7 @@ namespace DorraFen.Core.DTOs
                     this.Track = 0;
                 }
 
-                if (double.TryParse(_dataArray[9], out var TAS_d))
+                if (double.TryParse(_dataArray[9], CultureInfo.InvariantCulture, out var TAS_d))
                 {
                     if (double.IsNaN(TAS_d))
                     {
@@ -719,7 +722,7 @@ namespace DorraFen.Core.DTOs
                     this.AirSpeedTrue = 0;
                 }
 
-                if (double.TryParse(_dataArray[10], out var IAS_d))
+                if (double.TryParse(_dataArray[10], CultureInfo.InvariantCulture, out var IAS_d))
                 {
                     if (double.IsNaN(IAS_d))
                     {
@@ -735,7 +738,7 @@ namespace DorraFen.Core.DTOs
                     this.AirSpeedInd = 0;
                 }
 
-                if (double.TryParse(FieldAt(35), out var HUM_REL_d))
+                if (double.TryParse(FieldAt(35), CultureInfo.InvariantCulture, out var HUM_REL_d))
                 {
                     if (double.IsNaN(HUM_REL_d))
                     {
@@ -751,7 +754,7 @@ namespace DorraFen.Core.DTOs
                     this.Humidity = 0;
                 }
 
-                if (double.TryParse(_dataArray[23], out var RADS1))
+                if (double.TryParse(_dataArray[23], CultureInfo.InvariantCulture, out var RADS1))
                 {
                     if (double.IsNaN(RADS1))
                     {
@@ -767,7 +770,7 @@ namespace DorraFen.Core.DTOs
                     this.Pressure = 0;
                 }
 
-                if (double.TryParse(FieldAt(34), out var SST_1))
+                if (double.TryParse(FieldAt(34), CultureInfo.InvariantCulture, out var SST_1))
                 {
                     if (double.IsNaN(SST_1))
                     {

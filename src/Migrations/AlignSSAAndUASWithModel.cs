@@ -30,7 +30,6 @@ namespace DorraFen.Core.Migrations
             migrationBuilder.AddColumn<double>(name: "LaserAlt", table: "UASData", type: "double precision", nullable: true);
             migrationBuilder.AddColumn<int>(name: "RadioSignal", table: "UASData", type: "integer", nullable: true);
             migrationBuilder.AddColumn<int>(name: "LastComms", table: "UASData", type: "integer", nullable: true);
-            migrationBuilder.CreateIndex(name: "IX_UASData_UASTypeId", table: "UASData", column: "UASTypeId");
 
             migrationBuilder.CreateTable(
                 name: "ssadashboardgroup",
@@ -89,7 +88,6 @@ namespace DorraFen.Core.Migrations
             migrationBuilder.DropTable(name: "ssadashboardstatus");
             migrationBuilder.DropTable(name: "ssadashboardiplist");
             migrationBuilder.DropTable(name: "ssadashboardgroup");
-            migrationBuilder.DropIndex(name: "IX_UASData_UASTypeId", table: "UASData");
             migrationBuilder.DropColumn(name: "LastComms", table: "UASData");
             migrationBuilder.DropColumn(name: "RadioSignal", table: "UASData");
             migrationBuilder.DropColumn(name: "LaserAlt", table: "UASData");

@@ -91,6 +91,11 @@ namespace DorraFen.Core.Migrations
                         principalColumn: "UASTypeId",
                         onDelete: ReferentialAction.Cascade);
                 });
+
+            migrationBuilder.CreateIndex(
+                name: "IX_UASData_UASTypeId",
+                table: "UASData",
+                column: "UASTypeId");
         }
 
         /// <inheritdoc />

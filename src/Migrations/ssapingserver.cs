@@ -17,11 +17,9 @@ namespace DorraFen.Core.Migrations
         /// <inheritdoc />
         protected override void Up(MigrationBuilder migrationBuilder)
         {
-            // Creates the ping results table. id is an identity BY DEFAULT column, so PostgreSQL
-            // also accepts an id supplied by the caller. Such an insert does not advance the
-            // sequence, so a later generated id can land on the same value and fail on the primary
-            // key. Every column except id and dtimestamp allows null, so a row may carry nothing
-            // but its timestamp. dtimestamp is timestamp with time zone. Npgsql writes DateTime
+            // Creates the ping results table. id is an identity ALWAYS column, as the model
+            // declares, so PostgreSQL generates every id. Every column except id and dtimestamp
+            // allows null, so a row may carry nothing but its timestamp. dtimestamp is timestamp with time zone. Npgsql writes DateTime
             // values of Kind Utc into it and throws for Local or Unspecified values unless its
             // legacy timestamp behaviour is switched on.
             migrationBuilder.CreateTable(
@@ -29,7 +27,7 @@ namespace DorraFen.Core.Migrations
                 columns: table => new
                 {
                     id = table.Column<int>(type: "integer", nullable: false)
-                        .Annotation("Npgsql:ValueGenerationStrategy", NpgsqlValueGenerationStrategy.IdentityByDefaultColumn),
+                        .Annotation("Npgsql:ValueGenerationStrategy", NpgsqlValueGenerationStrategy.IdentityAlwaysColumn),
                     ipaddr = table.Column<string>(type: "text", nullable: true),
                     ipname = table.Column<string>(type: "text", nullable: true),
                     rndtripavg = table.Column<int>(type: "integer", nullable: true),

@@ -14,6 +14,7 @@ namespace DorraFen.Core.Services
     using DorraFen.Core.Extensions;
     using AutoMapper.QueryableExtensions;
     using System;
+    using System.Globalization;
     using System.Linq;
 
     public class AirForceAirService : BaseService, IAirForceService
@@ -100,8 +101,9 @@ namespace DorraFen.Core.Services
                                     // Latitude arrives as degrees and minutes packed into one
                                     // number, and the digits after the point are read as whole
                                     // minutes. For example, -64.12 gives 64 + 12/60 = 64.2, then
-                                    // -64.2.
-                                    string partA = curDetail.Latitude.ToString();
+                                    // -64.2. Two digits are always printed, so 24.30 keeps its 30
+                                    // minutes and a whole number still has its point.
+                                    string partA = curDetail.Latitude.ToString("0.00", CultureInfo.InvariantCulture);
 
                                     direction = 0;
                                     // The sign is taken from the text because Math.Abs drops it
@@ -137,7 +139,7 @@ namespace DorraFen.Core.Services
 
                                     // Same conversion as latitude, so 18.45 gives 18 + 45/60 =
                                     // 18.75.
-                                    string partB = curDetail.Longitude.ToString();
+                                    string partB = curDetail.Longitude.ToString("0.00", CultureInfo.InvariantCulture);
 
                                     direction = 0;
                                     tempInt = partB.IndexOf("-");

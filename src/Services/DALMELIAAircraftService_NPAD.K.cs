@@ -42,27 +42,33 @@ namespace DorraFen.Core.Services
                 var client = _httpClientFactory.CreateClient();
                 foreach (var curTailNumber in otherDALMELIATailNumbers)
                 {
-
-                    // One failed request or missing field reaches the outer catch and ends the
-                    // whole loop, so later tail numbers are skipped for this pass.
-                    var dataJson = JObject.Parse(await client.GetStringAsync($"{_azureOptions.NPADHost}/api/GetAircraftPosition?tailNumber={curTailNumber}&code={_azureOptions.NPADToken}", cToken));
-                    var dto = new AircraftDataDTO()
+                    try
                     {
-                        Latitude = dataJson["latitude"].Value<double>(),
-                        Longitude = dataJson["longitude"].Value<double>(),
-                        TailNumber = curTailNumber,
-                        Timestamp = DateTime.SpecifyKind(dataJson["timestamp"].Value<DateTime>(), DateTimeKind.Utc)
-                    };
-                    // Builds an IWG1 line carrying only the time, latitude and longitude. The
-                    // round-trip time loses its dashes and colons, so 2024-05-01T12:30:00.0000000Z
-                    // becomes 20240501T123000.0000000Z.
-                    dto.IWG_RAW = $"IWG1,{dto.Timestamp.ToString("o").Replace("-", "").Replace(":", "")},{dto.Latitude},{dto.Longitude},,,,,,,,,,,,,,,,,,,,,,,,,,,,,,XXXXXXXX{IWGDTO.TailNumberToChar(curTailNumber)}1,NONE NONE,NONE,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,";
+                        var dataJson = JObject.Parse(await client.GetStringAsync($"{_azureOptions.NPADHost}/api/GetAircraftPosition?tailNumber={curTailNumber}&code={_azureOptions.NPADToken}", cToken));
+                        var dto = new AircraftDataDTO()
+                        {
+                            Latitude = dataJson["latitude"].Value<double>(),
+                            Longitude = dataJson["longitude"].Value<double>(),
+                            TailNumber = curTailNumber,
+                            Timestamp = DateTime.SpecifyKind(dataJson["timestamp"].Value<DateTime>(), DateTimeKind.Utc)
+                        };
+                        // Builds an IWG1 line carrying only the time, latitude and longitude. The
+                        // round-trip time loses its dashes and colons, so 2024-05-01T12:30:00.0000000Z
+                        // becomes 20240501T123000.0000000Z.
+                        dto.IWG_RAW = $"IWG1,{dto.Timestamp.ToString("o").Replace("-", "").Replace(":", "")},{dto.Latitude},{dto.Longitude},,,,,,,,,,,,,,,,,,,,,,,,,,,,,,XXXXXXXX{IWGDTO.TailNumberToChar(curTailNumber)}1,NONE NONE,NONE,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,,";
 
-					_context.AircraftDatas.Add(_mapper.Map<Entities.AircraftData>(dto));
-					// Saves once per aircraft, so rows already written stay stored even if a later
-					// aircraft fails.
-					await _context.SaveChangesAsync();
-                    result.Add(dto);
+						_context.AircraftDatas.Add(_mapper.Map<Entities.AircraftData>(dto));
+						// Saves once per aircraft, so rows already written stay stored even if a later
+						// aircraft fails.
+						await _context.SaveChangesAsync();
+                        result.Add(dto);
+                    }
+                    catch (Exception ex)
+                    {
+                        // A failed request or a missing field is logged for that aircraft, and the
+                        // other aircraft are still polled.
+                        Log.Error(ex, "Error updating data from other DALMELIA aircraft " + curTailNumber + " IWG messages!");
+                    }
 				}
 
             }
@@ -70,8 +76,7 @@ namespace DorraFen.Core.Services
             {
                 Log.Error(ex, "Error updating data from other DALMELIA aircraft IWG messages!");
             }
-            // Returns only the aircraft handled before any failure, and an empty list if the first
-            // one fails.
+            // Returns the aircraft whose position was stored; one that failed is left out.
             return result;
         }
     }

@@ -1,4 +1,5 @@
 using System.Diagnostics;
+using System.Globalization;
 using DorraFen.Core.DTOs;
 using DorraFen.Core.Services;
 using DorraFen.Core.Services.Interfaces;
@@ -24,7 +25,7 @@ public class FeedTests(AppFixture app)
         feed.Give("/messages", new[] { "AF309 0312A OTTO", "DALMELIA42 0312A OTTO" }.Select(mission => new
         {
             missionId = mission, observationNumber = 7, timestamp = stamp,
-            observations = new[] { new { timestamp = stamp, latitude = 24.45, longitude = -79.15, windSpeed = 61 } }
+            observations = new[] { new { timestamp = stamp, latitude = 24.45, longitude = -79.15, windSpeed = 61 }, new { timestamp = stamp, latitude = 24.30, longitude = -80.0, windSpeed = 62 } }
         }));
         Environment.SetEnvironmentVariable("ASPNETCORE_AIROPSHOST", "http://127.0.0.1:5171");
         Environment.SetEnvironmentVariable("ASPNETCORE_AIROPSTOKEN", "abcde");
@@ -43,8 +44,29 @@ public class FeedTests(AppFixture app)
         }
 
         var message = Assert.Single(app.Get<List<HDOBDTO>>("/api/GetAirForceHDOBs"), m => m.MissionId.EndsWith("0312A OTTO"));
-        var ob = Assert.Single(message.Observations);
-        Assert.Equal(("AF309", 24.75f, -79.25f, 61), (message.AircraftName, ob.Latitude, ob.Longitude, ob.WindSpeed));
+        Assert.Equal("AF309", message.AircraftName);
+        // 30 minutes and a whole number of degrees convert too.
+        Assert.Equal([(24.75f, -79.25f, 61), (24.5f, -80f, 62)], message.Observations.Select(o => (o.Latitude, o.Longitude, o.WindSpeed)).OrderBy(o => o.Item3));
+    }
+
+    [Fact]
+    public void HDOBTextGivesItsNumberAndObservationsUnderACommaCulture()
+    {
+        var text = "URNT15 KNHC 011212\n" + "AF309 0312A OTTO".PadRight(30) + "HDOB 07 20250901\n"
+            + "121030 2427N 07909W 8427 01541 0035 +190 +137 049018 020 028 001 03\n" + "$$\n";
+        var culture = CultureInfo.CurrentCulture;
+        CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+        try
+        {
+            var hdob = HDOBDTO.FromString(text);
+            Assert.Equal(("AF309 0312A OTTO", 7), (hdob.MissionId, hdob.ObservationNumber));
+            var ob = Assert.Single(hdob.Observations);
+            Assert.Equal((24.27f, -79.09f, 18), (ob.Latitude, ob.Longitude, ob.WindSpeed));
+        }
+        finally
+        {
+            CultureInfo.CurrentCulture = culture;
+        }
     }
 
     [Fact]
@@ -62,6 +84,12 @@ public class FeedTests(AppFixture app)
             return found.Distinct().OrderBy(r => r.Item1).ToList();
         }, found => found.Count >= 2);
         Assert.Equal([("N43RF", 28.5, -81.5), ("N49RF", 29.5, -80.5)], rows);
+
+        // An aircraft whose answer lacks its latitude does not keep the next one from being stored.
+        positions.Give("/positions", new object[] { new { tailNumber = "N43RF", latitude = (double?)null, longitude = -81.5 }, new { tailNumber = "N49RF", latitude = 30.5, longitude = -80.5 } });
+        using var scope = program.Services.CreateScope();
+        var stored = scope.ServiceProvider.GetRequiredService<INOAAAircraftService>().UpdateExternalDalmeliaAircraftDataAsync(default).Result;
+        Assert.Equal([("N49RF", 30.5)], stored.Select(d => (d.TailNumber, d.Latitude)));
     }
 
     [Fact]

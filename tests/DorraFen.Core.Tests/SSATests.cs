@@ -92,8 +92,11 @@ public class SSATests(AppFixture app)
             Assert.Equal(1, scope.ServiceProvider.GetRequiredService<INOAAAircraftService>().SetIRCLocation());
 
             var line = "";
-            while (!line.EndsWith("PRIVMSG #test :25,-80,N42RF") && received.TryTake(out line, 5000)) { }
+            var lines = new List<string>();
+            while (!line.EndsWith("PRIVMSG #test :25,-80,N42RF") && received.TryTake(out line, 5000)) lines.Add(line);
             Assert.Equal("127.0.0.1 PRIVMSG #test :25,-80,N42RF", line);
+            // The stand-in's notice on connect comes before its PING, whose token the PONG answers.
+            Assert.Contains(lines, l => System.Text.RegularExpressions.Regex.IsMatch(l, "^127.0.0.1 PONG [0-9a-f]{8}$"));
             app.Db(db => Assert.Equal(((int?)1, "localhost", "PRIVMSG #test :25,-80,N42RF"), db.Ssadashboardircs.AsEnumerable().Select(r => (r.Istatus, r.Ircsource, r.Ircdetails)).Single()));
         }
         finally

@@ -48,7 +48,9 @@ public class TrackTests(AppFixture app)
     {
         var start = DateTime.UtcNow.AddMinutes(-5);
         app.Db(db => db.Database.ExecuteSqlRaw("DELETE FROM \"AircraftData\""));
-        Send(7071, "IWG1_NAMES," + string.Join(",", Enumerable.Range(1, 34).Select(i => Names.GetValueOrDefault(i, "X" + i))),
+        // A crewed aircraft's id holding its tail at the end, with a wall-clock time five hours behind UTC.
+        var crewed = Line(start.AddHours(-5), 27.75, 99, "2405AL8430310N49RF");
+        Send(7071, "IWG1_NAMES," + string.Join(",", Enumerable.Range(1, 34).Select(i => Names.GetValueOrDefault(i, "X" + i))), crewed.Insert(crewed.IndexOf(',', 5), "-0500"),
             Line(start.AddSeconds(30), 25.5, 101, "XXXXXXXXH1"), Line(start, 25.25, 100, "XXXXXXXXH1"), "IWG1,not,a,line");
 
         var track = Track("N42RF", 2);
@@ -56,7 +58,11 @@ public class TrackTests(AppFixture app)
         Assert.Equal((100.0, 21.5, 270.0, 1.25), (track[0].SOG, track[0].WindSpeed, track[0].WindDirection, track[0].gforce));
         Assert.Equal("25.25,-80.5,N42RF", app.Get<string>("/api/GetCurrentAircraftPosition"));
         Assert.Equal("N42RF", app.Get<string>("/api/GetIwgTailNumberFromAampsDataJob"));
-        app.Db(db => Assert.Equal(2, db.AircraftDatas.Count()));
+        var crewedRow = Assert.Single(Track("N49RF", 1));
+        Assert.Equal((27.75, 99.0), (crewedRow.Latitude, crewedRow.SOG));
+        Assert.Equal(start, crewedRow.Timestamp, TimeSpan.FromSeconds(1));
+        app.Db(db => Assert.Equal(3, db.AircraftDatas.Count()));
+        app.Get<string>("/api/DeletePoints?arg1=N49RF");
     }
 
     [Fact]

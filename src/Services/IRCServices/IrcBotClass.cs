@@ -142,9 +142,11 @@ namespace DorraFen.Core.Services.IRCServices
 
                     if (_sslStream.CanRead == true)
                     {
-                        // The first reply is treated as a PING. Null or empty means the server
-                        // sent nothing usable, and sign-in stops.
+                        // Lines before the server's PING, such as notices, are skipped. Null or
+                        // empty means the server sent nothing usable, and sign-in stops.
                         inputLine = _IrcBotStreamReader.ReadLine();
+                        while (!string.IsNullOrEmpty(inputLine) && !inputLine.StartsWith("PING"))
+                            inputLine = _IrcBotStreamReader.ReadLine();
                         if (string.IsNullOrEmpty(inputLine))
                         {
                             Log.Error("ERROR IrcBotClass fIrcBotStart444b RETURN Received NULL inputLine! from PASS");

@@ -89,9 +89,8 @@ namespace DorraFen.Core.Services.UAS
                 dbPressure = 200 + randomChange;
                 dbSST = 80 + randomChange;
                 iFlightTimeMs = 6000 + randomChange;
-                // At minute 30 this gives 69, which becomes 4,140,000 after scaling.
+                // Minutes remaining: at minute 30 this gives 69.
                 iFlightRem = 99 - System.DateTime.Now.Minute;
-                iFlightRem *= 60 * 1000;
                 
                 UASData uASData = new UASData()
                 {
