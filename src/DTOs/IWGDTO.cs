@@ -286,7 +286,7 @@ namespace DorraFen.Core.DTOs
             // is read.
             if (_dataArray.Length < 34)
             {
-                Serilog.Log.Information("IWGDTO _dataArray.Length < 34 IWG_RAW: " + IWG_RAW.ToString());
+                Serilog.Log.Information("IWGDTO _dataArray.Length < 34 IWG_RAW: " + IWG_RAW);
                 throw new ArgumentException("Invalid IWG message");
             }
 
@@ -329,7 +329,7 @@ namespace DorraFen.Core.DTOs
 
             if (tailNumber.Length < 1)
             {
-                Serilog.Log.Information("IWGDTO throw Exception. TailNumber IWG_RAW: " + IWG_RAW.ToString());
+                Serilog.Log.Information("IWGDTO throw Exception. TailNumber IWG_RAW: " + IWG_RAW);
                 throw new System.ArgumentException("IWGDTO. Invalid TailNumber.");
 
             }
@@ -373,13 +373,13 @@ namespace DorraFen.Core.DTOs
             // coordinates that fail to parse end up as 0 instead.
             if (Latitude.ToString().Length < 1)
             {
-                Serilog.Log.Information("IWGDTO throw Exception. Latitude IWG_RAW: " + IWG_RAW.ToString());
+                Serilog.Log.Information("IWGDTO throw Exception. Latitude IWG_RAW: " + IWG_RAW);
                 throw new System.ArgumentException("IWGDTO. Invalid Latitude. zero?");
             }
 
             if (Longitude.ToString().Length < 1)
             {
-                Serilog.Log.Information("IWGDTO throw Exception. Longitude IWG_RAW: " + IWG_RAW.ToString());
+                Serilog.Log.Information("IWGDTO throw Exception. Longitude IWG_RAW: " + IWG_RAW);
                 throw new System.ArgumentException("IWGDTO. Invalid Longitude. zero?");
 
             }
@@ -403,7 +403,7 @@ namespace DorraFen.Core.DTOs
 
             if (!DateTime.TryParseExact($"{timeStampUTC}Z", "yyyyMMdd HHmmssZ", CultureInfo.InvariantCulture, DateTimeStyles.AdjustToUniversal, out var timestamp))
             {
-                Serilog.Log.Information("IWGDTO throw Exception. DateTime IWG_RAW: " + IWG_RAW.ToString());
+                Serilog.Log.Information("IWGDTO throw Exception. DateTime IWG_RAW: " + IWG_RAW);
                 throw new ArgumentException("IWGDTO. Invalid IWG message. DateTime.TryParseExact");
             }
 

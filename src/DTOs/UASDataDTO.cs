@@ -69,8 +69,8 @@ namespace DorraFen.Core.DTOs
                 UAS_RAW = dto.UAS_RAW,
                 flightid = dto.flightid,
                 LaserAlt = dto.LaserAlt.Value,
-                RadioSignal = (int)dto.RadioSignal.Value,
-                LastComms = (int)dto.LastComms.Value
+                RadioSignal = dto.RadioSignal.Value,
+                LastComms = dto.LastComms.Value
             };
         }
     }

@@ -58,7 +58,6 @@ namespace DorraFen.Core.DTOs
                 else
                 {
                     temp2 = "0";
-                    tmpMin = tmpMin.ToString();
                 }
                 tmpMin = tmpMin.Replace(".", "");
                 temp2 = temp2.Replace(".", "");
@@ -86,7 +85,6 @@ namespace DorraFen.Core.DTOs
                 else
                 {
                     temp2 = "0";
-                    tmpMin = tmpMin.ToString();
                 }
                 tmpMin = tmpMin.Replace(".", "");
                 temp2 = temp2.Replace(".", "");

@@ -53,7 +53,7 @@ public static class WebApplicationExtensions
 				return Results.Ok(service.GetFromMDS(arg1));
 
 			if (arg1 == "SetDrops")
-				return Results.Ok(service.SetFileToMDS(arg1).Result.ToString());
+				return Results.Ok(service.SetFileToMDS(arg1).Result);
 
 			if (arg1 == "GetLandMarks")
 				return Results.Ok(service.GetFromMDS(arg1));
@@ -62,15 +62,15 @@ public static class WebApplicationExtensions
 				return Results.Ok(service.GetFromMDS(arg1));
 
 			if (arg1 == "SetLandMarks")
-				return Results.Ok(service.SetFileToMDS(arg1).Result.ToString());
+				return Results.Ok(service.SetFileToMDS(arg1).Result);
 
 			if (arg1 == "SetWayPoints")
 			{
 				Log.Information("dev WebApplicationExtensions SetWayPoints. Start! ");
 
 				var myResult = service.SetFileToMDS("SetWayPoint1");
-				Log.Information("dev WebApplicationExtensions GetFromMDS. myResult.Result: " + myResult.Result.ToString());
-				return Results.Ok(myResult.Result.ToString());
+				Log.Information("dev WebApplicationExtensions GetFromMDS. myResult.Result: " + myResult.Result);
+				return Results.Ok(myResult.Result);
 			}
 
 			return Results.NotFound("BadArgumentSent");

@@ -70,7 +70,7 @@ namespace DorraFen.Core.Services
                 else
                 {
                     var client = _httpClientFactory.CreateClient();
-                    var response = await client.GetStringAsync((Environment.GetEnvironmentVariable("ASPNETCORE_AIROPSHOST") ?? "https://hdob-feed.example") + "/api/webapi/GetGrndOpsHDObs/" + tokenString.ToString() + "/AF/1/1" + "/5");
+                    var response = await client.GetStringAsync((Environment.GetEnvironmentVariable("ASPNETCORE_AIROPSHOST") ?? "https://hdob-feed.example") + "/api/webapi/GetGrndOpsHDObs/" + tokenString + "/AF/1/1" + "/5");
                     var rawJson = await response.FromBrotliAsync();
                     int obCount = 0;
 

@@ -133,7 +133,7 @@ namespace DorraFen.Core.Services.IRCServices
                     }
                     else
                     {
-                        Log.Error("ERROR IrcBotClass fIrcBotStart333e _iIrcBotSslStream CanWrite=FALSE PASS/NICK! _nickname: " + _nickname + "   inputLine: " + inputLine.ToString());
+                        Log.Error("ERROR IrcBotClass fIrcBotStart333e _iIrcBotSslStream CanWrite=FALSE PASS/NICK! _nickname: " + _nickname + "   inputLine: " + inputLine);
                         return;
                     }
 
@@ -155,7 +155,7 @@ namespace DorraFen.Core.Services.IRCServices
                     }
                     else
                     {
-                        Log.Error("ERROR IrcBotClass fIrcBotStart444c _iIrcBotSslStream CanRead=FALSE RETURN Cant get PONG! _nickname: " + _nickname + "   inputLine: " + inputLine.ToString());
+                        Log.Error("ERROR IrcBotClass fIrcBotStart444c _iIrcBotSslStream CanRead=FALSE RETURN Cant get PONG! _nickname: " + _nickname + "   inputLine: " + inputLine);
                         return;
                     }
 
@@ -170,10 +170,10 @@ namespace DorraFen.Core.Services.IRCServices
                         if (parts2.Length > 1 && parts2[1].Length > 0)
                         {
                             //  USER <your-username> * * :<your-real-name>
-                            _IrcBotStreamWriter.WriteLine("PONG " + parts2[1].ToString());
+                            _IrcBotStreamWriter.WriteLine("PONG " + parts2[1]);
                             _IrcBotStreamWriter.Flush();
 
-                            _IrcBotStreamWriter.WriteLine("USER " + _nickname.ToString() + " * * :test-user" + "\r\n");
+                            _IrcBotStreamWriter.WriteLine("USER " + _nickname + " * * :test-user" + "\r\n");
                             _IrcBotStreamWriter.Flush();
                         }
                     }
@@ -197,7 +197,7 @@ namespace DorraFen.Core.Services.IRCServices
                         System.Threading.Thread.Sleep(1200); // 1200 ms delay
                         if (_sslStream.CanWrite == true)
                         {
-                            _IrcBotStreamWriter.WriteLine("JOIN " + _channel.ToString());
+                            _IrcBotStreamWriter.WriteLine("JOIN " + _channel);
                             _IrcBotStreamWriter.Flush();
                         }
                         if (_sslStream.CanRead == true)
@@ -242,7 +242,7 @@ namespace DorraFen.Core.Services.IRCServices
                 // Any exception, such as connect, DNS or I/O failure, is logged and swallowed,
                 // leaving the flag at 0.
                 _IrcBotRunning = 0;
-                Log.Error("ERROR IrcBotClass Exception _nickname: " + _nickname.ToString() + " e.Message: " + e.Message);
+                Log.Error("ERROR IrcBotClass Exception _nickname: " + _nickname + " e.Message: " + e.Message);
                 return;
             }
 

@@ -53,8 +53,7 @@ namespace DorraFen.Core.Services.UAS;
         {
             try
             {
-                var dtNow = DateTime.UtcNow;
-                dto.Timestamp = dtNow;
+                dto.Timestamp = DateTime.UtcNow;
                 dto.flightid = "BS2";
                 dto.UASTypeId = UASTypeId;
                 var entity = _mapper.Map<UASData>(dto);

@@ -52,8 +52,7 @@ namespace DorraFen.Core.Services.UAS;
         {
             try
             {
-                var dtNow = DateTime.UtcNow;
-                dto.Timestamp = dtNow;
+                dto.Timestamp = DateTime.UtcNow;
                 dto.flightid = "BS1";
                 dto.UASTypeId = UASTypeId;
                 var entity = _mapper.Map<UASData>(dto);

@@ -35,13 +35,11 @@ public abstract class UASBaseDataRetrivalService : BaseService, IUASDataRetrevia
     /// </summary>
     public async Task<IEnumerable<UASDataDTO>> GetHistoricUasDataAsync(DateTime cutoff)
     {
-        var dtos = await _context.UASDatas
+        return await _context.UASDatas
                         .Where(u => u.UASTypeId == UASTypeId)               // filter
                         .Where(u => u.Timestamp >= cutoff)                  // filter
                         .ProjectTo<UASDataDTO>(CreateMapperConfig<UASDataProfile>())
                         .ToListAsync();
-
-        return dtos;     
     } 
 
     public abstract Task<UASDataDTO?> GetCurrentUasDataAsync(CancellationToken cToken);

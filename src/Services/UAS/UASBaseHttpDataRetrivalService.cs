@@ -78,7 +78,7 @@ namespace DorraFen.Core.Services.UAS;
                 }
                 else
                 {
-                    Log.Information("dev Altius FAIL GetCurrentUasDataAsync. sReturnString: " + sReturnString.ToString());
+                    Log.Information("dev Altius FAIL GetCurrentUasDataAsync. sReturnString: " + sReturnString);
                 }
             }
             catch (Exception x)
