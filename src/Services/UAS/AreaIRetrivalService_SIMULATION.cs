@@ -94,7 +94,7 @@ namespace DorraFen.Core.Services.UAS
                 
                 UASData uASData = new UASData()
                 {
-                    UASTypeId = 1,
+                    UASTypeId = (int)Core.Config.UAS.AreaI,
                     Timestamp = DateTime.UtcNow,
                     Latitude = LAT.Value,
                     Longitude = LON.Value,

@@ -14,7 +14,7 @@ namespace DorraFen.Core.Services.UAS
             AOContext context, 
             IWritableOptions<SourcesOptions> sourcesOptions,
             IHttpClientFactory httpClientFactory)
-        :base(3, mapper, context, sourcesOptions, httpClientFactory)
+        :base((int)Core.Config.UAS.Barron, mapper, context, sourcesOptions, httpClientFactory)
         {
         }
     }

@@ -37,9 +37,9 @@ namespace DorraFen.Core.Services.UAS;
                 // ignores case, so a configured URL that already contains it is not doubled.
                 switch(UASTypeId)
                 {
-                    case 1: { sDataRetrivalURL = _sourcesOptions.Value.AreaI.URL; break; }
-                    case 2: { sDataRetrivalURL = _sourcesOptions.Value.BlackSwift.URL; break; }
-                    case 3: { sDataRetrivalURL = _sourcesOptions.Value.Barron.URL; break; }
+                    case (int)Core.Config.UAS.AreaI: { sDataRetrivalURL = _sourcesOptions.Value.AreaI.URL; break; }
+                    case (int)Core.Config.UAS.BlackSwift: { sDataRetrivalURL = _sourcesOptions.Value.BlackSwift.URL; break; }
+                    case (int)Core.Config.UAS.Barron: { sDataRetrivalURL = _sourcesOptions.Value.Barron.URL; break; }
                 }
                 //added as it seemed people assumed it was appended automatically...
                 if(!sDataRetrivalURL.ToLower().Contains("/dalmelia/status"))
