@@ -5,7 +5,7 @@ namespace DorraFen.Core.DTOs;
 
 public class AircraftDataDTO
 {
-    private static readonly char[] COMMA_DELMIITER = [','];
+    private static readonly char[] COMMA_DELIMITER = [','];
 
     /// <summary>
     /// Uses the current culture's short date format, so the JSON text varies with culture.

@@ -37,7 +37,7 @@ namespace DorraFen.Core.DTOs
             // Splits on single spaces only, so a doubled space yields an empty token and shifts
             // every later field.
             string[] tmparr = dropItem.Split(" ");
-            // Input with five tokens or fewer returns a drop with zero coordinates and empty names
+            // Input with four tokens or fewer returns a drop with zero coordinates and empty names
             // rather than throwing.
             if (tmparr.Length > 4)
             {

@@ -146,7 +146,7 @@ namespace DorraFen.Core.DTOs
             WS_d
         }
 
-        private static readonly char[] COMMA_DELMIITER = [','];
+        private static readonly char[] COMMA_DELIMITER = [','];
 
         /// <summary>
         /// Filled only when a names header is given; the first column of each label is paired with
@@ -241,7 +241,7 @@ namespace DorraFen.Core.DTOs
                 _namesRAW = value;
                 // Header labels are normalised so they can match the CommonNames members.
                 _headerArray = Regex.Replace(value, @"[-\.]+", "_")
-                   .Split(COMMA_DELMIITER, StringSplitOptions.TrimEntries);
+                   .Split(COMMA_DELIMITER, StringSplitOptions.TrimEntries);
             }
         }
         public string IWG_RAW
@@ -252,7 +252,7 @@ namespace DorraFen.Core.DTOs
                 _iwgRAW = value;
                 // Trimmed fields keep their positions, so index 0 is the "IWG1" tag and data
                 // starts at index 1.
-                _dataArray = value.Split(COMMA_DELMIITER, StringSplitOptions.TrimEntries);
+                _dataArray = value.Split(COMMA_DELIMITER, StringSplitOptions.TrimEntries);
             }
         }
 
@@ -292,7 +292,7 @@ namespace DorraFen.Core.DTOs
 
             var timeFieldPosition = 1;
             var latitudeSlot = 2;
-            var logitudeSlot = 3;
+            var longitudeSlot = 3;
             var flightidPosition = 33;
 
             var tailNumber = "";
@@ -339,7 +339,7 @@ namespace DorraFen.Core.DTOs
             this.Longitude = 0;
 
             if ((!double.TryParse(_dataArray[latitudeSlot], CultureInfo.InvariantCulture, out var latParse))
-                    || (!double.TryParse(_dataArray[logitudeSlot], CultureInfo.InvariantCulture, out var lonParse))
+                    || (!double.TryParse(_dataArray[longitudeSlot], CultureInfo.InvariantCulture, out var lonParse))
                 )
             {
                 // failed
@@ -352,7 +352,7 @@ namespace DorraFen.Core.DTOs
                     this.Latitude = 0;
                 }
 
-                if (double.TryParse(_dataArray[logitudeSlot], CultureInfo.InvariantCulture, out var lonParse2))
+                if (double.TryParse(_dataArray[longitudeSlot], CultureInfo.InvariantCulture, out var lonParse2))
                 {
                     this.Longitude = lonParse2;
                 }
@@ -618,15 +618,15 @@ namespace DorraFen.Core.DTOs
                 }
 
                 // Columns 34 to 41 carry the UAS-only readings. A missing column reads as 0.
-                if (double.TryParse(FieldAt(38), CultureInfo.InvariantCulture, out var PS_c))
+                if (double.TryParse(FieldAt(38), CultureInfo.InvariantCulture, out var BatteryRemaining_Parse))
                 {
-                    if (double.IsNaN(PS_c))
+                    if (double.IsNaN(BatteryRemaining_Parse))
                     {
                         this.BatteryRemaining = 0;
                     }
                     else
                     {
-                        this.BatteryRemaining = PS_c;
+                        this.BatteryRemaining = BatteryRemaining_Parse;
                     }
                 }
                 else
@@ -635,15 +635,15 @@ namespace DorraFen.Core.DTOs
                 }
 
                 // LaserAlt
-                if (double.TryParse(FieldAt(39), CultureInfo.InvariantCulture, out var PQ_c))
+                if (double.TryParse(FieldAt(39), CultureInfo.InvariantCulture, out var LaserAlt_Parse))
                 {
-                    if (double.IsNaN(PQ_c))
+                    if (double.IsNaN(LaserAlt_Parse))
                     {
                         this.LaserAlt = 0;
                     }
                     else
                     {
-                        this.LaserAlt = PQ_c;
+                        this.LaserAlt = LaserAlt_Parse;
                     }
                 }
                 else
@@ -652,9 +652,9 @@ namespace DorraFen.Core.DTOs
                 }
 
                 // RadioSignal
-                if (int.TryParse(FieldAt(40), out var TDM_3))
+                if (int.TryParse(FieldAt(40), out var RadioSignal_Parse))
                 {
-                    this.RadioSignal = TDM_3;
+                    this.RadioSignal = RadioSignal_Parse;
                 }
                 else
                 {
@@ -662,9 +662,9 @@ namespace DorraFen.Core.DTOs
                 }
 
                 // LastComms
-                if (int.TryParse(FieldAt(41), out var SA_d))
+                if (int.TryParse(FieldAt(41), out var LastComms_Parse))
                 {
-                    this.LastComms = SA_d;
+                    this.LastComms = LastComms_Parse;
                 }
                 else
                 {
@@ -672,18 +672,18 @@ namespace DorraFen.Core.DTOs
                 }
 
 
-                if (int.TryParse(FieldAt(37), out var THETAE_d))
+                if (int.TryParse(FieldAt(37), out var FlightTimeMinutesRemaining_Parse))
                 {
-                    this.FlightTimeMinutesRemaining = THETAE_d;
+                    this.FlightTimeMinutesRemaining = FlightTimeMinutesRemaining_Parse;
                 }
                 else
                 {
                     this.FlightTimeMinutesRemaining = 0;
                 }
 
-                if (int.TryParse(FieldAt(36), out var PITCHref))
+                if (int.TryParse(FieldAt(36), out var FlightTimeMs_Parse))
                 {
-                    this.FlightTimeMs = PITCHref;
+                    this.FlightTimeMs = FlightTimeMs_Parse;
                 }
                 else
                 {
@@ -754,15 +754,15 @@ namespace DorraFen.Core.DTOs
                     this.Humidity = 0;
                 }
 
-                if (double.TryParse(_dataArray[23], CultureInfo.InvariantCulture, out var RADS1))
+                if (double.TryParse(_dataArray[23], CultureInfo.InvariantCulture, out var Pressure_Parse))
                 {
-                    if (double.IsNaN(RADS1))
+                    if (double.IsNaN(Pressure_Parse))
                     {
                         this.Pressure = 0;
                     }
                     else
                     {
-                        this.Pressure = RADS1;
+                        this.Pressure = Pressure_Parse;
                     }
                 }
                 else

@@ -41,10 +41,10 @@ namespace DorraFen.Core.DTOs
         public static UASDataDTO FromIWGDTO(IWGDTO dto)
         {
             double AirSpeedIndex = -1;
-            int result = 4;
+            int column = 4;
             // This parse writes into AirSpeedIndex, which is never copied into the result, and it
             // sets the value to 0 when the text does not parse.
-            double.TryParse(dto[result], out AirSpeedIndex);
+            double.TryParse(dto[column], out AirSpeedIndex);
 
             return new UASDataDTO
             {

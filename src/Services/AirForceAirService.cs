@@ -60,9 +60,9 @@ namespace DorraFen.Core.Services
             try
             {
                 string tokenString = "";
-                var tokeRaw = Environment.GetEnvironmentVariable("ASPNETCORE_AIROPSTOKEN");
-                if (tokeRaw != null) 
-                     tokenString = tokeRaw;
+                var tokenRaw = Environment.GetEnvironmentVariable("ASPNETCORE_AIROPSTOKEN");
+                if (tokenRaw != null) 
+                     tokenString = tokenRaw;
                 if (tokenString.Length < 5)
                 {
                     Log.Information("kpr UpdateAirForceHDObsAsync Environment ASPNETCORE_AIROPSTOKEN LENGTH < 5 ");

@@ -113,7 +113,7 @@ namespace DorraFen.Core.Services.IRCServices
 
                 if (_sslStream.IsAuthenticated)
                 {
-                    // 2. Prepare to send IRC detials
+                    // 2. Prepare to send IRC details
 
                     _IrcBotStreamWriter = new StreamWriter(_sslStream) { AutoFlush = true };
                     // ReadLine calls below block until a line arrives or the connection closes. No
